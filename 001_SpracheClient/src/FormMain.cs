@@ -10,7 +10,7 @@ namespace Sprache_Client
     {
         //-----------------------------------------------------------
         // Member
-        private static string startupPath = System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().GetName().CodeBase);
+        private static string startupPath = System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location);
         //-----------------------------------------------------------
         // Konstruktor
         public FormMain()
@@ -83,7 +83,7 @@ namespace Sprache_Client
                 Application.DoEvents();
 
                 // Remote-Control-Client aufrufen
-                System.Diagnostics.Process.Start(startupPath + @"\RemoteControl Client.exe", "");
+                System.Diagnostics.Process.Start(Path.Combine(startupPath, "RemoteControl Client.exe"), "");
                 System.Windows.Forms.Application.Exit();
             }
             catch

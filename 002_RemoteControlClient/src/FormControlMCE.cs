@@ -78,7 +78,7 @@ namespace RemoteControl_Client
 
             // This handler does not return while the button stays down. It sends one command per
             // pass with a 50 ms pause.
-            while (btn.getButtonState() == NorreTec.TalneriaButton.ButtonState.Down)
+            while (btn.getButtonState() == NorreTec.TalneriaButton.ButtonState.Pressed)
             {
                 ClassVerbinden.sendenOhneAntwortSynchron(sender2);
                 System.Threading.Thread.Sleep(50);

@@ -942,7 +942,7 @@ namespace RemoteControl_Client
 
       // Each send is synchronous, so the repeat rate is one round trip plus 50 ms, not a fixed 20
       // per second.
-      while (button.getButtonState() == TalneriaButton.ButtonState.Press)
+      while (button.getButtonState() == TalneriaButton.ButtonState.Pressed)
       {
         ClassVerbinden.sendenOhneAntwortSynchron(sendeDaten);
 

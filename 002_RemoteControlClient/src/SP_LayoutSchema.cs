@@ -7,12 +7,12 @@ namespace RemoteControl_Client
     public class SP_LayoutSchema
     {
         /// <summary>
-        /// Only pfeilButton and label are supported; any other type throws. The font is set before
+        /// Only header and label are supported; any other type throws. The font is set before
         /// the height, so the height setter measures text with a font present.
         /// </summary>
         public SP_LayoutSchema(TalneriaPanel.SP_MenüTyp menüTyp)
         {
-            if (menüTyp == TalneriaPanel.SP_MenüTyp.pfeilButton)
+            if (menüTyp == TalneriaPanel.SP_MenüTyp.header)
             {
                 SP_ColorVordergrund = Color.LightBlue;
                 SP_ColorHover = Color.LightBlue;

@@ -533,6 +533,9 @@ namespace RemoteControl_Client
 					label.Top = layout.getSchriftposition();
 					label.Text = menüItem.label;
 					label.ForeColor = layout.SP_ColorSchrift;
+					label.MouseDown += new MouseEventHandler(this.menüSubPanel_MouseDown);
+					label.MouseUp += new MouseEventHandler(this.menüSubPanel_MouseUp);
+					label.Click += new EventHandler(this.menüSubPanel_Click);
 					menüPanel.Controls.Add(label);
 
 					// The extra 1 px leaves a dividing line between rows and has to match the +1
@@ -621,8 +624,8 @@ namespace RemoteControl_Client
 			private void menüSubPanel_MouseDown(object sender, MouseEventArgs e)
 			{
 				Control control = (Control) sender;
-				// Icon events are passed on to the row panel, so pressing the icon acts like
-				// pressing the row.
+				// Icon and label events are passed on to the row panel, so pressing either acts
+				// like pressing the row.
 				menüPanel_MouseDown(control.Parent, e);
 			}
 			private void menüSubPanel_MouseUp(object sender, MouseEventArgs e)
