@@ -30,7 +30,7 @@ static class Ui
 		Exception fehler = null;
 		Thread t = new Thread(() => { try { test(); } catch (Exception e) { fehler = e; } });
 		t.Start();
-		Assert.True(t.Join(90000), "Zeitüberschreitung");
+		Assert.True(t.Join(30000), "Zeitüberschreitung");
 		if (fehler != null)
 			ExceptionDispatchInfo.Capture(fehler).Throw();
 	}
@@ -165,8 +165,12 @@ sealed class Server : IDisposable
 		info.RedirectStandardOutput = true;
 		prozess = Process.Start(info);
 		Port = Convert.ToInt32(prozess.StandardOutput.ReadLine().Split(' ')[1]);
-		prozess.OutputDataReceived += (s, e) => { if (e.Data != null) lock (zeilen) zeilen.Add(e.Data); };
-		prozess.BeginOutputReadLine();
+		new Thread(() =>
+		{
+			string z;
+			while ((z = prozess.StandardOutput.ReadLine()) != null)
+				lock (zeilen) zeilen.Add(z);
+		}) { IsBackground = true }.Start();
 	}
 
 	public static string Datei(params string[] zeilen)

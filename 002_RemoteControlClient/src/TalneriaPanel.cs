@@ -572,8 +572,8 @@ namespace RemoteControl_Client
 				Panel menüPanel = (Panel) sender;
 
 					// The panel can already be disposed when showing a new page discarded the page
-					// it belonged to.
-					if (menüPanel.IsDisposed)
+					// it belonged to; its icon or label then has no parent left.
+					if (menüPanel == null || menüPanel.IsDisposed)
 					{
 						return;
 					}

@@ -1,8 +1,9 @@
 // Stand-in for the PC server that the client remote-controls (it moves the PC's mouse, presses its
 // keys and drives its media players). That program is not part of this project: this one answers
 // the client's protocol on 127.0.0.1 and prints every message it gets, so each screen can be run.
-//   "RemoteControl Server.exe" [-port 8001] [-passwort P] [-befehle DATEI] [-playlist DATEI]
-// -port 0 takes a free port; the first line printed names the port.
+//   "RemoteControl Server.exe" [-port 8001] [-passwort P] [-befehle DATEI] [-playlist DATEI] [-version V]
+// -port 0 takes a free port; the first line printed names the port. -version plays a server of
+// another version than the client's.
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
@@ -17,6 +18,7 @@ namespace RemoteControl_Server
 	{
 		static Encoding encoding = Encoding.Default;
 		static string passwort = "";
+		static string version = RemoteControl_Client.FormMain.version;
 		static string[] befehle = new string[0];
 		static string[] playlist = new string[0];
 		static int aktuell = 0;
@@ -31,6 +33,7 @@ namespace RemoteControl_Server
 				if (args[i] == "-passwort") passwort = args[i + 1];
 				if (args[i] == "-befehle") befehle = File.ReadAllLines(args[i + 1]);
 				if (args[i] == "-playlist") playlist = File.ReadAllLines(args[i + 1]);
+				if (args[i] == "-version") version = args[i + 1];
 			}
 			TcpListener listener = new TcpListener(IPAddress.Loopback, port);
 			listener.Start();
@@ -78,7 +81,7 @@ namespace RemoteControl_Server
 			string befehl = teile.Length > 1 ? teile[1] : "";
 			if (teile[0] == "LOGIN")
 			{
-				if (befehl != RemoteControl_Client.FormMain.version) return "VERSION!";
+				if (befehl != version) return "VERSION!";
 				if (passwort == "") return "OK!";
 				string gesendet = teile.Length > 2 ? teile[2] : "";
 				if (gesendet == "") return "PASS!";
