@@ -62,6 +62,29 @@ static class Ui
 		return null;
 	}
 
+	/// <summary> The button showing this label, also one made at run time. </summary>
+	public static NorreTec.TalneriaButton Knopf(Control c, string label)
+	{
+		foreach (Control k in c.Controls)
+		{
+			NorreTec.TalneriaButton b = k as NorreTec.TalneriaButton ?? Knopf(k, label);
+			if (b != null && b.Label == label)
+				return b;
+		}
+		return null;
+	}
+
+	/// <summary> Holds the button down for 1.5 s: past its long-press delay of one second. </summary>
+	public static void Halte(Control knopf)
+	{
+		bool losgelassen = false;
+		System.Windows.Forms.Timer los = new System.Windows.Forms.Timer { Interval = 1500 };
+		los.Tick += (s, e) => { los.Dispose(); Lasse(knopf, 1, 1); losgelassen = true; };
+		Drücke(knopf, 1, 1);
+		los.Start();
+		Warte(() => losgelassen);
+	}
+
 	/// <summary> Pumps this thread's messages until the condition holds. </summary>
 	public static void Warte(Func<bool> bedingung, int ms = 8000)
 	{
