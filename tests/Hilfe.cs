@@ -30,7 +30,14 @@ static class Ui
 		Exception fehler = null;
 		Thread t = new Thread(() => { try { test(); } catch (Exception e) { fehler = e; } });
 		t.Start();
-		Assert.True(t.Join(30000), "Zeitüberschreitung");
+		if (!t.Join(30000))
+		{
+			// A dialog that nobody answered would hold every later test.
+			t.Abort();
+			foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
+				f.BeginInvoke((Action)f.Dispose);
+			Assert.Fail("Zeitüberschreitung");
+		}
 		if (fehler != null)
 			ExceptionDispatchInfo.Capture(fehler).Throw();
 	}
