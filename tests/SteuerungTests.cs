@@ -30,6 +30,7 @@ public class SteuerungTests
 		mitServer(new[] { "-playlist", Server.Datei("A1 - S1", "A2 - S2", "A3 - S3", "A4 - S4", "A5 - S5", "A6 - S6") }, s =>
 		{
 			new FormMain();
+			FormMain.einstellungen.noPing = true;
 			FormControlPlayer f = new FormControlPlayer();
 			f.Show();
 			Label titel = Ui.Element<Label>(f, "labelTitel");
@@ -53,6 +54,7 @@ public class SteuerungTests
 				Ui.Klick(Ui.Element<TalneriaButton>(f, "talneriaButtonPlayerwahl"));
 			}
 			Assert.Equal("SMPLAYER", new ConfigLoader(Ui.ProfilDatei).ReadString("letztermediaplayer_0", ""));
+			Assert.True(new ConfigLoader(Ui.ProfilDatei).ReadBool("noping", false));
 			s.Erwarte("SMPLAYER/TRACKNAME");
 			Ui.Warte(() => zeile1.Text == "Anzeigen der Playlist nicht möglich.");
 			Ui.Halte(Ui.Element<TalneriaButton>(f, "talneriaButtonPlayer2"));

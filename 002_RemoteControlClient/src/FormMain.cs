@@ -307,6 +307,8 @@ namespace RemoteControl_Client
 			saver.WriteValue("version", einstellungen.profilVersion);
 			saver.WriteValue("sensityMaus", einstellungen.empfindlichkeitMaus);
 			saver.WriteValue("sensityScroll", einstellungen.empfindlichkeitScroll);
+			if (einstellungen.noPing)
+				saver.WriteValue("noping", true);
 			saver.Finish();
 		}
 		
