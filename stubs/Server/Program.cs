@@ -64,7 +64,8 @@ namespace RemoteControl_Server
 						string nachricht = rest.Substring(0, ende);
 						rest = rest.Substring(ende + 1);
 						Console.WriteLine(nachricht);
-						string antwort = beantworte(nachricht.Split('/'));
+						// At most three parts: the encoded password in LOGIN/version/password may hold a '/'.
+						string antwort = beantworte(nachricht.Split(new[] { '/' }, 3));
 						if (antwort == null)
 							continue;
 						byte[] daten = encoding.GetBytes(antwort == "" ? "{LEER}" : antwort);
