@@ -11,7 +11,7 @@ namespace RemoteControl_Client
 	{
 		public const string version = "0.9.2";
 		
-		private static string startupPath = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location);
+		internal static string startupPath = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location);
 		private static string profileDatei = startupPath + @"\profile.ini";
 		
 		public struct Einstellungen

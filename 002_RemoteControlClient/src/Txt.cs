@@ -1,7 +1,6 @@
 using System;
 using System.Diagnostics;
 using System.IO;
-using System.Reflection;
 
 namespace RemoteControl_Client
 {
@@ -10,10 +9,8 @@ namespace RemoteControl_Client
 	/// </summary>
 	public static class Txt
 	{
-		private static string startupPath = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location);
-		
 		/// <summary> Die Sprachdatei, die der Sprache Client neben die exe kopiert. </summary>
-		public static readonly string SprachDatei = Path.Combine(startupPath, "language.Client.ini");
+		public static readonly string SprachDatei = Path.Combine(FormMain.startupPath, "language.Client.ini");
 		
 		private static ConfigManager.ConfigLoader texte = null;
 		
@@ -26,7 +23,7 @@ namespace RemoteControl_Client
 		{
 			if (File.Exists(SprachDatei))
 				return;
-			Process.Start(Path.Combine(startupPath, "Sprache Client.exe"), "");
+			Process.Start(Path.Combine(FormMain.startupPath, "Sprache Client.exe"), "");
 			Environment.Exit(0);
 		}
 		
