@@ -739,6 +739,7 @@ namespace RemoteControl_Client
       dialog.ShowDialog();
 
       string gewählterPlayer = dialog.gewählterMediaPlayer;
+      dialog.Dispose();
 
       // An empty choice leaves the player and profile unchanged.
       if (gewählterPlayer == "") return;

@@ -116,6 +116,7 @@ namespace RemoteControl_Client
 				FormVerbinden fv = new FormVerbinden(ipAdresse);
 				
 				fv.ShowDialog();
+				fv.Dispose();
 				
 				if (fv.verbindenOk)
 				{
@@ -126,6 +127,7 @@ namespace RemoteControl_Client
 					
 					FormÜbersicht f = new FormÜbersicht();
 					f.ShowDialog();
+					f.Dispose();
 					
 					Application.Exit();
 					return;
@@ -148,6 +150,7 @@ namespace RemoteControl_Client
 			{
 				FormAbout f = new FormAbout();
 				f.ShowDialog();
+				f.Dispose();
 				return;
 			}
 
@@ -205,6 +208,7 @@ namespace RemoteControl_Client
 				FormProfilBearbeiten fp = new FormProfilBearbeiten(profile[pos]);
 				fp.ShowDialog();
 				profile[pos] = fp.verändertesProfil();
+				fp.Dispose();
 				talneriaPanel.SP_RenameMenüpunkt(menüItem.position, profile[pos].bezeichnung);
 			}
 			
@@ -212,6 +216,7 @@ namespace RemoteControl_Client
 			{
 				FormEinstellungen fp = new FormEinstellungen();
 				fp.ShowDialog();
+				fp.Dispose();
 			}
 			
 			if (menüItem.position == 9)

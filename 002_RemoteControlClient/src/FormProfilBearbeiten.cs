@@ -84,6 +84,7 @@ namespace RemoteControl_Client
             {
                 profil.passwort = formPasswort.getPasswortEingabe();
             }
+            formPasswort.Dispose();
             FormMain.SoftInputPanelÖffnen();
         }//talneriaButtonPasswort_Click
 

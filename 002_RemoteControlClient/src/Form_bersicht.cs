@@ -148,6 +148,7 @@ namespace RemoteControl_Client
 				{
 					FormControlPlayer formControlPlayer = new FormControlPlayer();
 					formControlPlayer.ShowDialog();
+					formControlPlayer.Dispose();
 				}
 
 				// Maus
@@ -155,6 +156,7 @@ namespace RemoteControl_Client
 				{
 					FormControlMaus formControlMaus = new FormControlMaus();
 					formControlMaus.ShowDialog();
+					formControlMaus.Dispose();
 					if (formControlMaus.öffnenBefehl == "Tastatur")
 					{
 						// 4 is the keyboard screen's menu id.
@@ -167,6 +169,7 @@ namespace RemoteControl_Client
 				{
 					FormControlTastatur formControlTastatur = new FormControlTastatur();
 					formControlTastatur.ShowDialog();
+					formControlTastatur.Dispose();
 					if (formControlTastatur.öffnenBefehl == "Maus")
 					{
 						// 3 is the mouse screen's menu id.
@@ -178,6 +181,7 @@ namespace RemoteControl_Client
 				{
 					FormControlPräsentation formControlPandW = new FormControlPräsentation();
 					formControlPandW.ShowDialog();
+					formControlPandW.Dispose();
 				}
 
 				// MCE
@@ -185,6 +189,7 @@ namespace RemoteControl_Client
 				{
 					FormControlMCE formControlMCE = new FormControlMCE();
 					formControlMCE.ShowDialog();
+					formControlMCE.Dispose();
 				}
 
 				// Benutzerdefinierte Befehle
@@ -192,6 +197,7 @@ namespace RemoteControl_Client
 				{
 					FormBenutzerbefehl formBenutzerbefehl = new FormBenutzerbefehl();
 					formBenutzerbefehl.ShowDialog();
+					formBenutzerbefehl.Dispose();
 				}
 
 				// Programm beenden
