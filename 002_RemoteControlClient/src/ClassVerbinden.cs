@@ -195,13 +195,13 @@ namespace RemoteControl_Client
 				return;
 			}
 			
-			Application.Exit();
+			Environment.Exit(0);
 		}
 		
 		
 		private static void beenden()
 		{
-			Application.Exit();
+			Environment.Exit(0);
 		}
 		
 	}

@@ -157,7 +157,7 @@ namespace RemoteControl_Client
 			System.Windows.Forms.Application.DoEvents();
 			
 			// Any exception while connecting ends the whole application.
-			try { verbindungAufbauen(); }  catch { System.Windows.Forms.Application.Exit(); }
+			try { verbindungAufbauen(); }  catch { Environment.Exit(0); }
 			this.Invoke(schliessenDelegate);
 		}
 		
@@ -185,8 +185,10 @@ namespace RemoteControl_Client
 				} else if (sinn == "PASS!") {
 					FormPasswort form = new FormPasswort();
 					DialogResult result = form.ShowDialog();
+					string eingabe = form.getPasswortEingabe();
+					form.Dispose();
 					if (result == DialogResult.OK) {
-						passwort = form.getPasswortEingabe();
+						passwort = eingabe;
 					} else {
 						return;
 					}
@@ -199,7 +201,7 @@ namespace RemoteControl_Client
 				
 			} while (!fertig);
 
-			Application.Exit();
+			Environment.Exit(0);
 		}
 		#endregion
 
@@ -214,7 +216,7 @@ namespace RemoteControl_Client
 			verbindenThread.Abort();
 			Application.DoEvents();
 			
-			Application.Exit();
+			Environment.Exit(0);
 		}
 		
 		private delegate void SchliessenDelegate();
