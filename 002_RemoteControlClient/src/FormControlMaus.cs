@@ -63,8 +63,8 @@ namespace RemoteControl_Client
 			talneriaButtonLinks.Label = Txt.S(92, "Links Klick");
 			talneriaButtonRechts.Label = Txt.S(93, "Rechts Klick");
 
-			panelMaus.Width = this.Width;
-			panelMaus.Height = this.Height - panelTasten.Height;
+			panelMaus.Width = this.ClientSize.Width;
+			panelMaus.Height = this.ClientSize.Height - panelTasten.Height;
 			panelTasten.Top = panelMaus.Height;
 
 			talneriaButtonHauptmenü.ApplyDpi(FormMain.getDPI());

@@ -115,8 +115,8 @@ namespace RemoteControl_Client
             panelF1 = new Panel();
             // The panel covers the whole form, so the normal keys underneath cannot be tapped
             // while the F-key panel is open.
-            panelF1.Width = this.Width;
-            panelF1.Height = this.Height;
+            panelF1.Width = this.ClientSize.Width;
+            panelF1.Height = this.ClientSize.Height;
             panelF1.Left = 0;
             panelF1.Top = 0;
             panelF1.BackColor = Color.White;
@@ -148,11 +148,11 @@ namespace RemoteControl_Client
 
                 // sobald die linke Seite rechst angekommen ist, eine Zeile nach unten springen
                 currentX += (int)(96d * xy);
-                // Wrap to a new row once the next key's left edge would reach the form's width.
+                // Wrap to a new row once the next key's left edge would reach the form's client width.
                 // With a width of 480 and xy = 1 this gives five keys per row: F1–F5, F6–F10, then
                 // F11 and F12 on the third row. That leaves the fifth slot of the third row, (384,
                 // 144), free for the back button.
-                if (currentX >= this.Width)
+                if (currentX >= this.ClientSize.Width)
                 {
                     currentX = 0;
                     currentY += (int)(72d * xy);
