@@ -136,6 +136,8 @@ sealed class Dialoge : IDisposable
 	public readonly List<string> Meldungen = new List<string>();
 	public readonly List<Form> Formen = new List<Form>();
 	public DialogResult Antwort = DialogResult.OK;
+	/// <summary> Told each message as it is noted. </summary>
+	public Action<string> Gemeldet = m => { };
 	readonly Action<Form> handler;
 	readonly System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
 	Exception fehler;
@@ -164,6 +166,7 @@ sealed class Dialoge : IDisposable
 				if (text != null)
 				{
 					lock (Meldungen) Meldungen.Add((string)text.GetValue(f));
+					Gemeldet((string)text.GetValue(f));
 					f.DialogResult = Antwort;
 					return;
 				}
@@ -178,6 +181,52 @@ sealed class Dialoge : IDisposable
 		timer.Dispose();
 		if (fehler != null)
 			ExceptionDispatchInfo.Capture(fehler).Throw();
+	}
+}
+
+/// <summary>
+/// The client as a process of its own, for what only a whole process shows: a crash on the
+/// finalizer thread, which the test host ignores, and the end of the program. Main runs FormMain
+/// as Program.Main does; once it shows, the steps that a test names tap it.
+/// </summary>
+static class Prozess
+{
+	[MTAThread]
+	static void Main(string[] args)
+	{
+		MethodInfo schritte = Type.GetType(args[0]).GetMethod(args[1], BindingFlags.NonPublic | BindingFlags.Static, null, new[] { typeof(FormMain) }, null);
+		FormMain f = new FormMain();
+		f.Shown += (s, e) =>
+		{
+			try { schritte.Invoke(null, new object[] { f }); }
+			catch (Exception ex) { Console.WriteLine(ex); Environment.Exit(2); }
+		};
+		Application.Run(f);
+	}
+
+	/// <summary>
+	/// Runs these steps, a static method, in a new client process, and meanwhile what the test does
+	/// beside it; the process must end well and in time. Returns what it printed.
+	/// </summary>
+	public static string Starte(Action<FormMain> schritte, Action währenddessen = null, int ms = 20000)
+	{
+		File.WriteAllText(Txt.SprachDatei, "");
+		string exe = typeof(Prozess).Assembly.Location;
+		ProcessStartInfo info = new ProcessStartInfo("mono", "\"" + exe + "\" " + schritte.Method.DeclaringType.FullName + " " + schritte.Method.Name);
+		info.UseShellExecute = false;
+		info.RedirectStandardOutput = true;
+		info.RedirectStandardError = true;
+		using (Process p = Process.Start(info))
+		{
+			System.Threading.Tasks.Task<string> ausgabe = p.StandardOutput.ReadToEndAsync(), fehler = p.StandardError.ReadToEndAsync();
+			währenddessen?.Invoke();
+			bool beendet = p.WaitForExit(ms);
+			if (!beendet)
+				p.Kill();
+			p.WaitForExit();
+			Assert.True(beendet && p.ExitCode == 0, "Ende: " + beendet + ", " + ausgabe.Result + fehler.Result);
+			return ausgabe.Result;
+		}
 	}
 }
 

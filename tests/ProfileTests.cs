@@ -1,3 +1,4 @@
+using System;
 using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
@@ -107,6 +108,52 @@ public class ProfileTests
 			Assert.Null(Ui.Text(f, "Wohnzimmer"));
 			Assert.Equal(8001, new ConfigLoader(Ui.ProfilDatei).ReadInt("port_0", 0));
 		});
+	}
+
+	/// <summary>
+	/// Dialogs that the program never disposed crashed it on the finalizer thread once they were
+	/// collected: they laid out their owner, whose fonts were already finalized.
+	/// </summary>
+	[Fact]
+	public void Nach_Profilen_Passwort_Einstellungen_und_Speicherbereinigung_läuft_das_Programm_weiter()
+	{
+		Ui.SchreibeProfile();
+		Prozess.Starte(vieleDialoge);
+	}
+
+	static void vieleDialoge(FormMain f)
+	{
+		Dialoge d = new Dialoge(x =>
+		{
+			if (x is FormPasswort)
+			{
+				Ui.Element<TextBox>(x, "textBoxPasswort").Text = "geheim";
+				Ui.Klick(Ui.Element<TalneriaButton>(x, "talneriaButtonWeiter"));
+				return;
+			}
+			if (x is FormProfilBearbeiten)
+			{
+				Ui.Element<TextBox>(x, "textBoxBezeichnung").Text = "Büro";
+				TextBox port = Ui.Element<TextBox>(x, "textBoxPort");
+				port.Text = "80x1";
+				Ui.Klick(Ui.Element<TalneriaButton>(x, "talneriaButtonZurück"));
+				port.Text = "8001";
+				Ui.Klick(Ui.Element<TalneriaButton>(x, "talneriaButtonPasswort"));
+			}
+			x.Close();
+		});
+		for (int runde = 0; runde < 2; runde++)
+		{
+			Ui.Klick(Ui.Text(f, "Profile bearbeiten"));
+			Ui.Klick(Ui.Text(f, "(Leeres Profil)"));
+			Ui.Klick(Ui.Text(f, "(Leeres Profil)"));
+			Ui.Klick(Ui.Text(f, "Einstellungen"));
+			GC.Collect();
+			GC.WaitForPendingFinalizers();
+			Ui.Klick(Ui.Text(f, "Zurück"));
+		}
+		d.Dispose();
+		Ui.Klick(Ui.Text(f, "Programm Beenden"));
 	}
 
 	[Fact]

@@ -72,6 +72,7 @@ public class SteuerungTests
 			FormMain.einstellungen.empfindlichkeitScroll = 1;
 			FormControlMaus f = new FormControlMaus();
 			f.Show();
+			Assert.Equal(f.ClientSize.Height, Ui.Element<Panel>(f, "panelTasten").Bottom);
 			Panel fläche = Ui.Element<Panel>(f, "panelMaus");
 			Ui.Drücke(fläche, 100, 100);
 			Ui.Ziehe(fläche, 112, 96);
@@ -113,6 +114,8 @@ public class SteuerungTests
 			Ui.Klick(Ui.Element<TalneriaButton>(f, "talneriaButtonTab"));
 			s.Erwarte("TASTATUR/SPEZIAL/011/TAB");
 			Ui.Klick(Ui.Element<TalneriaButton>(f, "talneriaButtonF"));
+			for (int i = 1; i <= 12; i++)
+				Assert.True(f.ClientRectangle.Contains(Ui.Knopf(f, "F" + i).Bounds), "F" + i);
 			Ui.Klick(Ui.Knopf(f, "F5"));
 			s.Erwarte("TASTATUR/SPEZIAL/000/F5");
 			Assert.Null(Ui.Knopf(f, "F5"));

@@ -70,27 +70,6 @@ public class VerbindenTests
 	}
 
 	[Fact]
-	public void Ohne_Server_meldet_der_Verbindungsversuch_dass_keine_Verbindung_möglich_ist()
-	{
-		int port;
-		using (Server s = new Server())
-			port = s.Port;
-		Ui.Lauf(() =>
-		{
-			Ui.NeueVerbindung();
-			string antwort = null;
-			Thread versuch = new Thread(() => antwort = ClassVerbinden.verbinden("127.0.0.1", port, ""));
-			using (Dialoge d = new Dialoge(x => { }))
-			{
-				versuch.Start();
-				Ui.Warte(() => !versuch.IsAlive);
-				Assert.Equal(new[] { "Mit dem Server 127.0.0.1 konnte keine Verbindung hergestellt werden." }, d.Meldungen);
-			}
-			Assert.Null(antwort);
-		});
-	}
-
-	[Fact]
 	public void Übersicht_öffnet_jede_Steuerung_pingt_und_trennt_beim_Beenden()
 	{
 		using (Server s = new Server())
@@ -115,22 +94,47 @@ public class VerbindenTests
 		}
 	}
 
-	[Fact]
-	public void Verbindungsverlust_meldet_sich_und_beendet()
+	/// <summary> A tap on profile 1 of the main menu; message boxes are answered and printed, Abbrechen is tapped when given. </summary>
+	static void tippeProfil(FormMain f, bool abbrechen)
 	{
-		Ui.Lauf(() =>
+		Dialoge d = new Dialoge(x =>
 		{
-			using (Server s = new Server())
-				Assert.Equal("OK!", Ui.Verbinde(s));
-			using (Dialoge d = new Dialoge(x => { }))
+			if (abbrechen && x is FormVerbinden)
 			{
-				ClassVerbinden.sendenOhneAntwortAsynchron("PING");
-				Thread.Sleep(300);
-				ClassVerbinden.sendenOhneAntwortAsynchron("PING");
-				Ui.Warte(() => d.Meldungen.Count > 0);
-				Assert.Equal(new[] { "Die Verbindung mit dem Server wurde getrennt." }, d.Meldungen);
+				Thread.Sleep(1000);
+				Ui.Klick(Ui.Element<TalneriaButton>(x, "talneriaButtonAbbrechen"));
 			}
-			ClassVerbinden.trennen();
 		});
+		d.Gemeldet = System.Console.WriteLine;
+		Ui.Klick(Ui.Text(f, "(Leeres Profil)"));
+	}
+
+	static void verbinde(FormMain f) { tippeProfil(f, false); }
+	static void verbindeUndBrichAb(FormMain f) { tippeProfil(f, true); }
+
+	[Fact]
+	public void Abbrechen_beim_schweigenden_Server_und_ein_unerreichbarer_Server_beenden_das_Programm()
+	{
+		TcpListener schweigt = new TcpListener(System.Net.IPAddress.Loopback, 0);
+		schweigt.Start();
+		Ui.SchreibeProfile("port_0 = " + ((System.Net.IPEndPoint)schweigt.LocalEndpoint).Port);
+		Prozess.Starte(verbindeUndBrichAb, () => schweigt.AcceptTcpClient());
+		schweigt.Stop();
+		Assert.Contains("Mit dem Server 127.0.0.1 konnte keine Verbindung hergestellt werden.", Prozess.Starte(verbinde));
+	}
+
+	[Fact]
+	public void Verbindungsverlust_meldet_sich_und_beendet_das_Programm()
+	{
+		using (Server s = new Server())
+		{
+			Ui.SchreibeProfile("port_0 = " + s.Port);
+			string ausgabe = Prozess.Starte(verbinde, () =>
+			{
+				Ui.Warte(() => s.Anzahl("PING") > 0, 20000);
+				s.Dispose();
+			}, 40000);
+			Assert.Equal("Die Verbindung mit dem Server wurde getrennt.", ausgabe.Trim());
+		}
 	}
 }
