@@ -198,6 +198,8 @@ static class Prozess
 		FormMain f = new FormMain();
 		f.Shown += (s, e) =>
 		{
+			// Taps only once the menu has come in, as a user does.
+			for (int i = 0; i < 50; i++) { Application.DoEvents(); Thread.Sleep(20); }
 			try { schritte.Invoke(null, new object[] { f }); }
 			catch (Exception ex) { Console.WriteLine(ex); Environment.Exit(2); }
 		};
