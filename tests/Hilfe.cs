@@ -196,10 +196,11 @@ static class Prozess
 	{
 		MethodInfo schritte = Type.GetType(args[0]).GetMethod(args[1], BindingFlags.NonPublic | BindingFlags.Static, null, new[] { typeof(FormMain) }, null);
 		FormMain f = new FormMain();
+		// The pointer rests in a corner, away from the windows that open: Mono's one hover timer,
+		// switched from the message box's thread and the UI thread at once, can crash the end.
+		Cursor.Position = new System.Drawing.Point(Screen.PrimaryScreen.Bounds.Right - 1, Screen.PrimaryScreen.Bounds.Bottom - 1);
 		f.Shown += (s, e) =>
 		{
-			// Taps only once the menu has come in, as a user does.
-			for (int i = 0; i < 50; i++) { Application.DoEvents(); Thread.Sleep(20); }
 			try { schritte.Invoke(null, new object[] { f }); }
 			catch (Exception ex) { Console.WriteLine(ex); Environment.Exit(2); }
 		};

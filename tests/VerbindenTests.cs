@@ -131,7 +131,7 @@ public class VerbindenTests
 			Ui.SchreibeProfile("port_0 = " + s.Port);
 			string ausgabe = Prozess.Starte(verbinde, () =>
 			{
-				Ui.Warte(() => s.Anzahl("PING") > 0, 20000);
+				Assert.True(SpinWait.SpinUntil(() => s.Anzahl("PING") > 0, 20000));
 				s.Dispose();
 			}, 40000);
 			Assert.Equal("Die Verbindung mit dem Server wurde getrennt.", ausgabe.Trim());

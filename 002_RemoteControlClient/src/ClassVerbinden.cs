@@ -195,13 +195,17 @@ namespace RemoteControl_Client
 				return;
 			}
 			
-			Environment.Exit(0);
+			beenden();
 		}
 		
 		
-		private static void beenden()
+		/// <summary>
+		/// Ends the program from any thread. The UI thread ends it, so that no other thread draws
+		/// or handles messages while Mono shuts down.
+		/// </summary>
+		internal static void beenden()
 		{
-			Environment.Exit(0);
+			Application.OpenForms[0].Invoke((MethodInvoker)delegate { Environment.Exit(0); });
 		}
 		
 	}

@@ -85,13 +85,13 @@ namespace RemoteControl_Client
 		private delegate void LadeSeiteDelegate();
 		private void ladeSeite()
 		{
-			Application.DoEvents();
 			if (InvokeRequired)
 			{
 				LadeSeiteDelegate d = new LadeSeiteDelegate(ladeSeite);
 				Invoke(d);
 				return;
 			}
+			Application.DoEvents();
 
 			string[] liste = ladeBenutzerbefehle();
 

@@ -154,10 +154,8 @@ namespace RemoteControl_Client
 		/// to the UI thread.
 		/// </summary>
 		private void verbinden() {
-			System.Windows.Forms.Application.DoEvents();
-			
 			// Any exception while connecting ends the whole application.
-			try { verbindungAufbauen(); }  catch { Environment.Exit(0); }
+			try { verbindungAufbauen(); }  catch { ClassVerbinden.beenden(); }
 			this.Invoke(schliessenDelegate);
 		}
 		
@@ -201,7 +199,7 @@ namespace RemoteControl_Client
 				
 			} while (!fertig);
 
-			Environment.Exit(0);
+			ClassVerbinden.beenden();
 		}
 		#endregion
 
