@@ -165,8 +165,9 @@ sealed class Dialoge : IDisposable
 				FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
 				if (text != null)
 				{
-					lock (Meldungen) Meldungen.Add((string)text.GetValue(f));
-					Gemeldet((string)text.GetValue(f));
+					string meldung = (string)text.GetValue(f);
+					lock (Meldungen) Meldungen.Add(meldung);
+					Gemeldet(meldung);
 					f.DialogResult = Antwort;
 					return;
 				}

@@ -214,7 +214,7 @@ namespace RemoteControl_Client
 			verbindenThread.Abort();
 			Application.DoEvents();
 			
-			Environment.Exit(0);
+			ClassVerbinden.beenden();
 		}
 		
 		private delegate void SchliessenDelegate();
