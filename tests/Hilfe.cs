@@ -265,6 +265,8 @@ sealed class Server : IDisposable
 
 	public int Anzahl(string zeile) { lock (zeilen) return zeilen.Count(z => z == zeile); }
 
+	public string[] Zeilen() { lock (zeilen) return zeilen.ToArray(); }
+
 	/// <summary> Waits, pumping this thread's messages, until the server got this message. </summary>
 	public void Erwarte(string zeile, int anzahl = 1) { Ui.Warte(() => Anzahl(zeile) >= anzahl); }
 

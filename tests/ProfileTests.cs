@@ -66,7 +66,10 @@ public class ProfileTests
 		Ui.Lauf(() =>
 		{
 			FormMain f = starteHauptmenü();
-			Ui.Klick(Ui.Text(f, "Profile bearbeiten"));
+			Control menüZeile = Ui.Text(f, "Profile bearbeiten");
+			Ui.Klick(menüZeile);
+			Assert.True(menüZeile.IsDisposed);
+			Control profilZeile = Ui.Text(f, "(Leeres Profil)");
 			bool offenNachFehler = false;
 			using (Dialoge d = new Dialoge(x =>
 			{
@@ -86,10 +89,11 @@ public class ProfileTests
 				Ui.Klick(Ui.Element<TalneriaButton>(x, "talneriaButtonZurück"));
 			}))
 			{
-				Ui.Klick(Ui.Text(f, "(Leeres Profil)"));
+				Ui.Klick(profilZeile);
 				Assert.Equal(new[] { "Die Port-Angabe muss eine Zahl sein" }, d.Meldungen);
 			}
 			Assert.True(offenNachFehler);
+			Assert.True(profilZeile.IsDisposed);
 			Ui.Klick(Ui.Text(f, "Zurück"));
 			Assert.NotNull(Ui.Text(f, "Wohnzimmer"));
 			ConfigLoader gespeichert = new ConfigLoader(Ui.ProfilDatei);

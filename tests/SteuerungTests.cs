@@ -1,4 +1,5 @@
 using System.Drawing;
+using System.Linq;
 using System.IO;
 using System.Windows.Forms;
 using ConfigManager;
@@ -27,7 +28,8 @@ public class SteuerungTests
 	{
 		Ui.SchreibeProfile();
 		File.WriteAllText(Txt.SprachDatei, "");
-		mitServer(new[] { "-playlist", Server.Datei("A1 - S1", "A2 - S2", "A3 - S3", "A4 - S4", "A5 - S5", "A6 - S6") }, s =>
+		string lang = "A5 - " + new string('x', 600);
+		mitServer(new[] { "-playlist", Server.Datei("A1 - S1", "A2 - S2", "A3 - S3", "A4 - S4", lang, "A6 - S6") }, s =>
 		{
 			new FormMain();
 			FormMain.einstellungen.noPing = true;
@@ -40,6 +42,7 @@ public class SteuerungTests
 			Assert.Equal("A1 - S1", zeile1.Text);
 			Assert.Equal(Color.Red, zeile1.ForeColor);
 			Assert.Equal("0:00 / ???", Ui.Element<Label>(f, "labelSpieldauer").Text);
+			Assert.Equal(lang, Ui.Element<Label>(f, "labelPlaylist5").Text);
 
 			Ui.Klick(Ui.Element<TalneriaButton>(f, "talneriaButtonPlayer5"));
 			s.Erwarte("WINAMP/NEXTTRACK");
@@ -49,10 +52,22 @@ public class SteuerungTests
 			Ui.Klick(Ui.Element<TalneriaButton>(f, "talneriaButtonPlayer1"));
 			s.Erwarte("WINAMP/VOLDOWN");
 
+			// Closed without a choice, the display goes on refreshing.
+			using (new Dialoge(x => x.Close()))
+			{
+				Ui.Klick(Ui.Element<TalneriaButton>(f, "talneriaButtonPlayerwahl"));
+			}
+			s.Erwarte("WINAMP/ALLINFOS", s.Anzahl("WINAMP/ALLINFOS") + 2);
+
 			using (new Dialoge(x => Ui.Klick(Ui.Text(x, "SMPlayer"))))
 			{
 				Ui.Klick(Ui.Element<TalneriaButton>(f, "talneriaButtonPlayerwahl"));
 			}
+			// One refresh a second: the thread of the player before has ended.
+			int abfragen = s.Anzahl("SMPLAYER/TRACKNAME");
+			System.Diagnostics.Stopwatch uhr = System.Diagnostics.Stopwatch.StartNew();
+			Ui.Warte(() => uhr.ElapsedMilliseconds > 4000, 6000);
+			Assert.InRange(s.Anzahl("SMPLAYER/TRACKNAME") - abfragen, 3, 5);
 			Assert.Equal("SMPLAYER", new ConfigLoader(Ui.ProfilDatei).ReadString("letztermediaplayer_0", ""));
 			Assert.True(new ConfigLoader(Ui.ProfilDatei).ReadBool("noping", false));
 			s.Erwarte("SMPLAYER/TRACKNAME");
@@ -85,6 +100,13 @@ public class SteuerungTests
 			Ui.Drücke(fläche, 200, 200);
 			Ui.Lasse(fläche, 200, 200);
 			s.Erwarte("MAUS/LINKS");
+			// A fast drag: every move reaches the server, in order.
+			Ui.Drücke(fläche, 0, 300);
+			int x = 0;
+			for (int i = 1; i <= 40; i++)
+				Ui.Ziehe(fläche, x += i, 300);
+			s.Erwarte("MAUS/MOVE/80/0");
+			Assert.Equal(Enumerable.Range(1, 40).Select(i => "MAUS/MOVE/" + 2 * i + "/0"), s.Zeilen().Where(z => z.StartsWith("MAUS/MOVE/") && z.EndsWith("/0")));
 			TalneriaButton halten = Ui.Element<TalneriaButton>(f, "talneriaButtonLHalten");
 			Ui.Klick(halten);
 			s.Erwarte("MAUS/HALTL_START");
@@ -155,7 +177,7 @@ public class SteuerungTests
 	[Fact]
 	public void Benutzerbefehle_vom_Server_und_Start_nach_Index_ohne_Befehle_ein_Hinweis()
 	{
-		mitServer(new[] { "-befehle", Server.Datei("Notepad", "Rechner") }, s =>
+		mitServer(new[] { "-befehle", Server.Datei("Notepad", "Rechner", "C", "D", "E", "F", "G", "Achter") }, s =>
 		{
 			FormBenutzerbefehl f = new FormBenutzerbefehl();
 			f.Show();
@@ -163,6 +185,10 @@ public class SteuerungTests
 			Ui.Klick(Ui.Text(f, "Rechner"));
 			s.Erwarte("USERACTION/START/1");
 			s.Erwarte("START Rechner");
+			// More than seven commands: the eighth starts, the screen stays open.
+			Ui.Klick(Ui.Text(f, "Achter"));
+			s.Erwarte("START Achter");
+			Assert.True(f.Visible);
 		});
 		mitServer(new string[0], s =>
 		{

@@ -24,7 +24,7 @@ namespace RemoteControl_Client
 		
 		private static Object lockvar = "";
 		
-		private static System.Collections.Queue befehlQueue = new System.Collections.Queue();
+		private static System.Collections.Queue befehlQueue = System.Collections.Queue.Synchronized(new System.Collections.Queue());
 
 		
 		public static string verbinden(string serverIp, int serverPort, string passwort)
@@ -85,10 +85,11 @@ namespace RemoteControl_Client
 		
 		public static void sendenOhneAntwortThread()
 		{
-			String nachricht = (String) befehlQueue.Dequeue();
-			
 			lock(lockvar)
 			{
+				// Taken from the queue under the lock, so the commands go out in the order queued.
+				String nachricht = (String) befehlQueue.Dequeue();
+				
 				sendenRequest(nachricht);
 			}
 		}
@@ -120,9 +121,16 @@ namespace RemoteControl_Client
 					sendenRequest(nachricht);
 					
 					buffer = new byte[512];
-					int len = stream.Read(buffer, 0, buffer.Length);
+					// A reply has no end mark: what has arrived is read until nothing more waits, so
+					// a reply longer than the buffer is not left over for the next request.
+					System.IO.MemoryStream empfangen = new System.IO.MemoryStream();
+					do
+					{
+						int len = stream.Read(buffer, 0, buffer.Length);
+						empfangen.Write(buffer, 0, len);
+					} while (stream.DataAvailable);
 					
-					String antwort = encoding.GetString(buffer, 0, len);
+					String antwort = encoding.GetString(empfangen.ToArray());
 					
 					if (antwort == "{LEER}")
 					{

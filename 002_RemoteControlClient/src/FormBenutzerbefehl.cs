@@ -105,9 +105,9 @@ namespace RemoteControl_Client
 			sp1.SP_DefaultLayout_Header.SP_MenüItemHöhe = 50;
 			sp1.SP_DefaultLayout_Header.SP_Schrift = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Bold);
 			sp1.SP_AddMenüItemHeader(1, Txt.S(140, "Benutzerbefehle"));				// Titel
-			// The command at array index i gets menu position i + 2, after the title at 1;
-			// positions 9 and 10 are the back entries.
-			int pos = 2;
+			// The command at array index i gets menu position i + 11, past the title at 1 and the
+			// back entries at 9 and 10, so any number of commands stays apart from them.
+			int pos = 11;
 			foreach (string s in liste)
 			{
 				sp1.SP_AddMenüItemLabel(pos, s);			// Benutzerbefehl -> wird dynamisch vom PC geladen
@@ -131,8 +131,8 @@ namespace RemoteControl_Client
 				return;
 			}
 
-			// Undoes the +2 offset, e.g. position 4 sends "USERACTION/START/2".
-			int zahl = menüItem.position - 2;					// es steht die Array-Zahl vom Arrau drin (0-basiert)
+			// Undoes the +11 offset, e.g. position 13 sends "USERACTION/START/2".
+			int zahl = menüItem.position - 11;					// es steht die Array-Zahl vom Arrau drin (0-basiert)
 
 			ClassVerbinden.sendenOhneAntwortAsynchron("USERACTION/START/" + zahl.ToString());
 		}

@@ -276,6 +276,7 @@ namespace RemoteControl_Client
 				{
 					components.Dispose();
 				}
+				wheelLinieBrush.Dispose();
 			}
 			base.Dispose( disposing );
 		}

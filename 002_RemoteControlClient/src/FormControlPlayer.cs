@@ -664,7 +664,7 @@ namespace RemoteControl_Client
 
       // The reply is newline-separated: artist, title, position, length, playlist position, then
       // five playlist lines. At least five fields are read, and ten when a playlist position is
-      // present; a shorter reply throws, which ends the refresh thread.
+      // present; a shorter reply throws, and the refresh thread tries again a second later.
       string[] split = wert.Split('\n');
 
       AnzeigeInfos info = new AnzeigeInfos();
@@ -741,8 +741,12 @@ namespace RemoteControl_Client
       string gewählterPlayer = dialog.gewählterMediaPlayer;
       dialog.Dispose();
 
-      // An empty choice leaves the player and profile unchanged.
-      if (gewählterPlayer == "") return;
+      // An empty choice leaves the player and profile unchanged, and the display refreshes again.
+      if (gewählterPlayer == "")
+      {
+        startRefreshThread();
+        return;
+      }
 
       // The choice is saved in the profile, so FormControlPlayer_Load opens with this player next
       // time.
@@ -805,19 +809,23 @@ namespace RemoteControl_Client
 
     private void refreshThread_Work()
     {
+      // A thread that a newer one has replaced ends, even if the flag has been set again, and
+      // only the current thread clears the field.
       try
       {
-        while (refreshThreadAktiv)
+        while (refreshThreadAktiv && refreshThread == Thread.CurrentThread)
         {
-          refreshAnzeige();
+          // A failed refresh (a short reply, a position that is no number) is tried again a
+          // second later instead of ending the refresh.
+          try { refreshAnzeige(); } catch (Exception) { }
           Thread.Sleep(1000);
         }
 
-        refreshThread = null;
+        Interlocked.CompareExchange(ref refreshThread, null, Thread.CurrentThread);
       }
       catch
       {
-        refreshThread = null;
+        Interlocked.CompareExchange(ref refreshThread, null, Thread.CurrentThread);
       }
     }
 

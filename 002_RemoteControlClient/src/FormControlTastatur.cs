@@ -198,7 +198,9 @@ namespace RemoteControl_Client
         private void schliesseF1panel(object sender, EventArgs e)
         {
             // This runs inside the click handler of a button on this panel. panelF1 keeps pointing
-            // at the disposed panel until the next F1 click creates a new one.
+            // at the disposed panel until the next F1 click creates a new one. The buttons are
+            // disposed with it.
+            for (int i = panelF1.Controls.Count - 1; i >= 0; i--) panelF1.Controls[i].Dispose();
             panelF1.Controls.Clear();
             this.Controls.Remove(panelF1);
             panelF1.Dispose();

@@ -390,6 +390,7 @@ namespace RemoteControl_Client
 				Bitmap dpiBitmap = new Bitmap(bx, by);
 				Graphics graphics = Graphics.FromImage(dpiBitmap);
 				graphics.DrawImage(bild, des, src, GraphicsUnit.Pixel);
+				graphics.Dispose();
 				return dpiBitmap;
 			}
 			else
@@ -406,6 +407,8 @@ namespace RemoteControl_Client
 				Bitmap b = new Bitmap(1, 1);
 				Graphics graphics = Graphics.FromImage(b);
 				dpiCache = graphics.DpiY;
+				graphics.Dispose();
+				b.Dispose();
 			}
 		}
 		

@@ -85,6 +85,7 @@ namespace RemoteControl_Client
             // Needs TalneriaPanel.talneriaPanel to exist before any schema is built.
             Graphics gh = TalneriaPanel.talneriaPanel.CreateGraphics();
             int höhe = (int)gh.MeasureString("X", schrift).Height;
+            gh.Dispose();
             // Top offset that centres one text line: a scaled height of 150 and text height 20
             // give (150 - 20) / 2 = 65.
             schriftpositionCache = (menüItemHöheDpi - höhe) / 2;

@@ -219,6 +219,7 @@ namespace RemoteControl_Client
 					seiteAktuell.Left = 0;
 					// The previous page and all its item panels are disposed here, so input events
 					// still queued for them can arrive on disposed panels.
+					for (int i = seiteVorher.Controls.Count - 1; i >= 0; i--) seiteVorher.Controls[i].Dispose();
 					seiteVorher.Controls.Clear();
 					seiteVorher.Dispose();
 					seiteVorher = null;
@@ -473,7 +474,8 @@ namespace RemoteControl_Client
 				seiteAktuell.SuspendLayout();
 				int menüItemYPosition = 0;
 				// Each call rebuilds every item control from menüItems, so a change to one item
-				// redraws the whole page.
+				// redraws the whole page; the old item controls are disposed.
+				for (int i = seiteAktuell.Controls.Count - 1; i >= 0; i--) seiteAktuell.Controls[i].Dispose();
 				seiteAktuell.Controls.Clear();
 
 				foreach (SP_MenüItem menüItem in menüItems )

@@ -19,6 +19,7 @@ namespace NorreTec {
                 borderColor = value; // Set the border colour
                 // A new pen is made on every set, so a colour given here always matches the pen
                 // drawn with in OnPaint.
+                if (borderPen != null) borderPen.Dispose(); // The old pen is released
                 borderPen = new Pen(borderColor); // New pen for this colour
                 Invalidate(); // Redraw
             }
@@ -49,6 +50,13 @@ namespace NorreTec {
                 // Want a border
                 g.DrawRectangle(borderPen, 0, 0, Width - 1, Height - 1); // Draw an inner border inside this control
             }
+        }
+        /// <summary>
+        /// Releases the border pen
+        /// </summary>
+        protected override void Dispose(bool disposing) {
+            if (disposing && borderPen != null) borderPen.Dispose();
+            base.Dispose(disposing);
         }
         /// <summary>
         /// Reset double click

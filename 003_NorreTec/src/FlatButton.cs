@@ -21,9 +21,9 @@ namespace NorreTec
 	    private VerticalAlignment verticalAlign     = VerticalAlignment.Middle;
 	    private Color borderColor                   = Color.Transparent;
 	    private Color pressedColor                  = SystemColors.Control;
-	    private Brush brushFront                    = new SolidBrush(SystemColors.ControlText);
-	    private Brush brushBack                     = new SolidBrush(SystemColors.Control);
-	    private Brush brushPressed                  = new SolidBrush(SystemColors.Control);
+	    private Brush brushFront;
+	    private Brush brushBack;
+	    private Brush brushPressed;
 		private Pen borderPen                       = new Pen(Color.Transparent);
 		/// <summary>
 		/// Pressed from MouseDown until MouseUp, Click or DoubleClick; OnPaintBackground picks the
@@ -51,23 +51,29 @@ namespace NorreTec
 		public override Color ForeColor		// overrides UserControl.ForeColor
 		{
 			get { return base.ForeColor; }
-			set 
-			{ 
-				base.ForeColor = value;
-				// Brushes are cached for painting, so each colour setter rebuilds its brush when
-				// the colour changes.
-				brushFront = new SolidBrush(this.ForeColor);
-			}
+			set { base.ForeColor = value; }
 		}
 
 		public override Color BackColor		// overrides UserControl.BackColor
 		{
 			get { return base.BackColor; }
-			set 
-			{ 
-				base.BackColor = value;
-				brushBack = new SolidBrush(this.BackColor);  
-			}
+			set { base.BackColor = value; }
+		}
+
+		// Brushes are cached for painting, so each colour change rebuilds its brush, also a
+		// colour taken from the parent.
+		protected override void OnForeColorChanged(EventArgs e)
+		{
+			brushFront.Dispose();
+			brushFront = new SolidBrush(this.ForeColor);
+			base.OnForeColorChanged(e);
+		}
+
+		protected override void OnBackColorChanged(EventArgs e)
+		{
+			brushBack.Dispose();
+			brushBack = new SolidBrush(this.BackColor);
+			base.OnBackColorChanged(e);
 		}
 		
 		public Color PressedColor
@@ -76,6 +82,7 @@ namespace NorreTec
 			set 
 			{ 
 				pressedColor = value; 
+				brushPressed.Dispose();
 				brushPressed = new SolidBrush(pressedColor);  
 				this.Invalidate(); 
 			}
@@ -87,6 +94,7 @@ namespace NorreTec
 			set 
 			{ 
 				borderColor = value; 
+				borderPen.Dispose();
 				borderPen = new Pen(borderColor); 
 				this.Invalidate(); 
 			}
@@ -155,6 +163,7 @@ namespace NorreTec
 				// full size would put the right and bottom edges outside it.
 				g.DrawRectangle(borderPen, 0, 0, this.Width - 1, this.Height - 1); 
 			}
+			base.OnPaint(e);
 		}
 
 		/// <summary>
@@ -213,6 +222,10 @@ namespace NorreTec
 				{
 					components.Dispose();
 				}
+				brushFront.Dispose();
+				brushBack.Dispose();
+				brushPressed.Dispose();
+				borderPen.Dispose();
 			}
 			base.Dispose( disposing );
 		}

@@ -64,6 +64,12 @@ namespace NorreTec
 			{
 				components.Dispose();
 			}
+			if (disposing)
+			{
+				mouseHoldDownTimer.Dispose();
+				forecolorBrush.Dispose();
+				if (borderPen != null) borderPen.Dispose();
+			}
 			base.Dispose( disposing );
 		}
 		
@@ -106,11 +112,15 @@ namespace NorreTec
 		public override Color ForeColor	// overrides UserControl.ForeColor
 		{
 			get { return base.ForeColor; }
-			set 
-			{ 
-				base.ForeColor = value;
-				forecolorBrush = new SolidBrush(value);
-			}
+			set { base.ForeColor = value; }
+		}
+
+		// The label brush follows every colour change, also a colour taken from the parent.
+		protected override void OnForeColorChanged(EventArgs e)
+		{
+			forecolorBrush.Dispose();
+			forecolorBrush = new SolidBrush(this.ForeColor);
+			base.OnForeColorChanged(e);
 		}
 
 		public override Color BackColor	// overrides UserControl.BackColor
@@ -131,6 +141,7 @@ namespace NorreTec
 			set 
 			{ 
 				borderColor = value; 
+				if (borderPen != null) borderPen.Dispose();
 				borderPen = new Pen(borderColor); 
 				this.Invalidate(); 
 			}
@@ -200,6 +211,7 @@ namespace NorreTec
 			Bitmap bildNew = new Bitmap(w,h);
 			Graphics g = Graphics.FromImage(bildNew);
 			g.DrawImage(bild, destRect, srcRect, GraphicsUnit.Pixel);
+			g.Dispose();
 			return bildNew;
 		}
 		
@@ -326,6 +338,7 @@ namespace NorreTec
 					
 				g.DrawImage(bildAnzeigen, destRect, 0, 0, bildAnzeigen.Width, bildAnzeigen.Height,
 							GraphicsUnit.Pixel, imageAttributes);
+				imageAttributes.Dispose();
 
 			}else{
 				// Without an image the gap is dropped, so the label alone is centred at (Width -
@@ -343,6 +356,8 @@ namespace NorreTec
 			
 			
 			e.Graphics.DrawImage(buffer, 0, 0) ;
+			g.Dispose();
+			buffer.Dispose();
 			base.OnPaint(e);
 		}
 		#endregion
@@ -358,6 +373,9 @@ namespace NorreTec
 		{	
 			buttonState = ButtonState.Pressed;
 			this.Invalidate();
+			// A long press released outside the button got no Click to clear the flag, so each
+			// press starts without it.
+			mouseHoldDownAusgelöst = false;
 
 			// The timer runs only when a handler is subscribed. A delay of 0 or less keeps the
 			// previous interval.

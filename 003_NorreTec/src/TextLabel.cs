@@ -1,5 +1,6 @@
 #region Using directives
 
+using System;
 using System.Drawing;
 using System.Windows.Forms;
 
@@ -15,8 +16,8 @@ namespace NorreTec
 	    private HorizontalAlignment horizontalAlign = HorizontalAlignment.Center;
 	    private VerticalAlignment verticalAlign     = VerticalAlignment.Middle;
 	    private Color borderColor                   = Color.Transparent;
-	    private Brush brushFront                    = new SolidBrush(SystemColors.ControlText);
-	    private Brush brushBack                     = new SolidBrush(SystemColors.Control);
+	    private Brush brushFront;
+	    private Brush brushBack;
 		private Pen borderPen                       = new Pen(Color.Transparent);
 		private System.ComponentModel.IContainer components;
 		public enum HorizontalAlignment             { Left, Center, Right };
@@ -37,22 +38,29 @@ namespace NorreTec
 		public override Color ForeColor		// overrides UserControl.ForeColor
 		{
 			get { return base.ForeColor; }
-			set 
-			{ 
-				base.ForeColor = value;
-				// The text brush is cached for painting and rebuilt whenever ForeColor changes.
-				brushFront = new SolidBrush(this.ForeColor);
-			}
+			set { base.ForeColor = value; }
 		}
 
 		public override Color BackColor		// overrides UserControl.BackColor
 		{
 			get { return base.BackColor; }
-			set 
-			{ 
-				base.BackColor = value;
-				brushBack = new SolidBrush(this.BackColor);  
-			}
+			set { base.BackColor = value; }
+		}
+
+		// The brushes are cached for painting and rebuilt whenever a colour changes, also one
+		// taken from the parent.
+		protected override void OnForeColorChanged(EventArgs e)
+		{
+			brushFront.Dispose();
+			brushFront = new SolidBrush(this.ForeColor);
+			base.OnForeColorChanged(e);
+		}
+
+		protected override void OnBackColorChanged(EventArgs e)
+		{
+			brushBack.Dispose();
+			brushBack = new SolidBrush(this.BackColor);
+			base.OnBackColorChanged(e);
 		}
 
 		public Color BorderColor
@@ -61,6 +69,7 @@ namespace NorreTec
 			set 
 			{ 
 				borderColor = value; 
+				borderPen.Dispose();
 				borderPen = new Pen(borderColor); 
 				this.Invalidate(); 
 			}
@@ -70,6 +79,8 @@ namespace NorreTec
 		{
 			// default behavior
 			InitializeComponent();
+			// A new size repaints the whole label, so aligned text and border move with it.
+			SetStyle(ControlStyles.ResizeRedraw, true);
 			horizontalAlign = HorizontalAlignment.Center;
 			verticalAlign = VerticalAlignment.Middle;
 			borderColor = Color.Transparent;
@@ -138,6 +149,9 @@ namespace NorreTec
 				{
 					components.Dispose();
 				}
+				brushFront.Dispose();
+				brushBack.Dispose();
+				borderPen.Dispose();
 			}
 			base.Dispose( disposing );
 		}
