@@ -177,17 +177,17 @@ public class SteuerungTests
 	[Fact]
 	public void Benutzerbefehle_vom_Server_und_Start_nach_Index_ohne_Befehle_ein_Hinweis()
 	{
-		mitServer(new[] { "-befehle", Server.Datei("Notepad", "Rechner", "C", "D", "E", "F", "G", "Achter") }, s =>
+		mitServer(new[] { "-befehle", Server.Datei("Notepad", "Rechner", "C", "D", "E", "F", "G", "H", "Neunter") }, s =>
 		{
 			FormBenutzerbefehl f = new FormBenutzerbefehl();
 			f.Show();
-			Ui.Warte(() => Ui.Text(f, "Rechner") != null);
+			Ui.Warte(() => !Ui.Element<Label>(f, "labelWarten").Visible);
 			Ui.Klick(Ui.Text(f, "Rechner"));
 			s.Erwarte("USERACTION/START/1");
 			s.Erwarte("START Rechner");
-			// More than seven commands: the eighth starts, the screen stays open.
-			Ui.Klick(Ui.Text(f, "Achter"));
-			s.Erwarte("START Achter");
+			// Nine commands: the ninth starts, the screen stays open.
+			Ui.Klick(Ui.Text(f, "Neunter"));
+			s.Erwarte("START Neunter");
 			Assert.True(f.Visible);
 		});
 		mitServer(new string[0], s =>
