@@ -76,10 +76,10 @@ namespace RemoteControl_Client
 		// Aufruf durch Load-Event
 		private void FormBenutzerbefehl_Load(object sender, System.EventArgs e)
 		{
-			// The thread only marshals ladeSeite back via Invoke, so the page is built on the UI
-			// thread after Load has returned.
-			Thread t1 = new Thread(new ThreadStart(ladeSeite));
-			t1.Start();
+			// BeginInvoke queues ladeSeite, so the page is built on the UI thread after Load has
+			// returned. A thread asking InvokeRequired during Load could find the form's thread not
+			// yet recorded and build the page itself, where it never showed.
+			BeginInvoke(new LadeSeiteDelegate(ladeSeite));
 		}
 
 		private delegate void LadeSeiteDelegate();
