@@ -182,6 +182,8 @@ public class SteuerungTests
 			FormBenutzerbefehl f = new FormBenutzerbefehl();
 			f.Show();
 			Ui.Warte(() => !Ui.Element<Label>(f, "labelWarten").Visible);
+			// Built on the form's own thread, where it is painted.
+			Assert.False(Ui.Text(f, "Rechner").InvokeRequired);
 			Ui.Klick(Ui.Text(f, "Rechner"));
 			s.Erwarte("USERACTION/START/1");
 			s.Erwarte("START Rechner");
