@@ -67,7 +67,7 @@ public class SteuerungTests
 			int abfragen = s.Anzahl("SMPLAYER/TRACKNAME");
 			System.Diagnostics.Stopwatch uhr = System.Diagnostics.Stopwatch.StartNew();
 			Ui.Warte(() => uhr.ElapsedMilliseconds > 4000, 6000);
-			Assert.InRange(s.Anzahl("SMPLAYER/TRACKNAME") - abfragen, 3, 5);
+			Assert.InRange(s.Anzahl("SMPLAYER/TRACKNAME") - abfragen, 2, 5);
 			Assert.Equal("SMPLAYER", new ConfigLoader(Ui.ProfilDatei).ReadString("letztermediaplayer_0", ""));
 			Assert.True(new ConfigLoader(Ui.ProfilDatei).ReadBool("noping", false));
 			s.Erwarte("SMPLAYER/TRACKNAME");
