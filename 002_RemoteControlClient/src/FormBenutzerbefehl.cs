@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using RemoteControl_Client.Properties;
-using System.Threading;
 
 namespace RemoteControl_Client
 {
@@ -85,12 +84,6 @@ namespace RemoteControl_Client
 		private delegate void LadeSeiteDelegate();
 		private void ladeSeite()
 		{
-			if (InvokeRequired)
-			{
-				LadeSeiteDelegate d = new LadeSeiteDelegate(ladeSeite);
-				Invoke(d);
-				return;
-			}
 			Application.DoEvents();
 
 			string[] liste = ladeBenutzerbefehle();
