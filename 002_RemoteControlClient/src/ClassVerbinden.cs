@@ -38,7 +38,7 @@ namespace RemoteControl_Client
 				
 				stream = verbindung.GetStream();
 				
-				String nachricht = "LOGIN/0.9.2/"+FormMain.crypt(passwort);
+				String nachricht = "LOGIN/" + FormMain.version + "/" + FormMain.crypt(passwort);
 				
 				String antwort = sendenMitAntwort(nachricht);
 				

@@ -151,7 +151,7 @@ namespace RemoteControl_Client
 
 			// Version
 			labelTitel.Text = Txt.S(6, "Remote Control App für Win Mobile");
-			labelVersion.Text = Txt.S(7, "Version: {1}", "0.9.2");
+			labelVersion.Text = Txt.S(7, "Version: {1}", FormMain.version);
 
 			// Logo
 			pictureBoxLogo.Image = FormMain.getBitmapDpi((Bitmap)pictureBoxLogo.Image);
