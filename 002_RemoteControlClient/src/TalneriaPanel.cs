@@ -244,7 +244,7 @@ namespace RemoteControl_Client
 					höhe = höhe + 1; // Unterteilung
 				}
 
-				this.Height = höhe + 0;
+				this.Height = höhe;
 				this.Width = this.Parent.ClientSize.Width;
 			}
 
@@ -510,13 +510,13 @@ namespace RemoteControl_Client
 						
 						PictureBox icon = new PictureBox();
 						
-						icon.Width = ((Image) menüItem.icon).Width;
-						icon.Height = ((Image) menüItem.icon).Height;
+						icon.Width = menüItem.icon.Width;
+						icon.Height = menüItem.icon.Height;
 						icon.Left = 10;
 						// Centres the icon vertically, e.g. row height 48 and icon height 32 give
 						// Top 8.
-						icon.Top = (layout.getMenüItemHöheDpi() - ((Image) menüItem.icon).Height) / 2;
-						icon.Image = (Image) menüItem.icon;
+						icon.Top = (layout.getMenüItemHöheDpi() - menüItem.icon.Height) / 2;
+						icon.Image = menüItem.icon;
 						
 						icon.MouseDown += new MouseEventHandler(this.menüSubPanel_MouseDown);
 						icon.MouseUp += new MouseEventHandler(this.menüSubPanel_MouseUp);
@@ -565,7 +565,7 @@ namespace RemoteControl_Client
 					if (menüItem.icon != null && menüItem.iconHover != null)
 					{
 						PictureBox pbox = suchePictureBox(menüPanel);
-						pbox.Image = (Image) menüItem.iconHover;
+						pbox.Image = menüItem.iconHover;
 					}
 				}
 			}
@@ -589,7 +589,7 @@ namespace RemoteControl_Client
 					if (menüItem.icon != null && menüItem.iconHover != null)
 					{
 						PictureBox pbox = suchePictureBox(menüPanel);
-						pbox.Image = (Image) menüItem.icon;
+						pbox.Image = menüItem.icon;
 					}
 				}
 			}
