@@ -74,18 +74,14 @@ namespace RemoteControl_Client
 
 		#region Steuerlogik
 
-		private void textLabelLinks_Click(object sender, EventArgs e)
+		private void talneriaButtonLinks_Click(object sender, EventArgs e)
 		{
-			string sendeString = "MAUS/LINKS";
-
-			ClassVerbinden.sendenOhneAntwortAsynchron(sendeString);
+			ClassVerbinden.sendenOhneAntwortAsynchron("MAUS/LINKS");
 		}
 
-		private void textLabelRechts_Click(object sender, EventArgs e)
+		private void talneriaButtonRechts_Click(object sender, EventArgs e)
 		{
-			string sendeString = "MAUS/RECHTS";
-
-			ClassVerbinden.sendenOhneAntwortAsynchron(sendeString);
+			ClassVerbinden.sendenOhneAntwortAsynchron("MAUS/RECHTS");
 		}
 		
 		
@@ -125,12 +121,12 @@ namespace RemoteControl_Client
 
 			// Klick Range
 			if (imKlickRange) {
-				int myDeltaX = e.X - klickRangeX;
-				int myDeltaY = e.Y - klickRangeY;
+				int abstandX = e.X - klickRangeX;
+				int abstandY = e.Y - klickRangeY;
 				
 				// Leaving a 10-pixel box around the start point ends tap detection for this touch,
 				// even if the finger comes back.
-				if (myDeltaX > 10 || myDeltaX < -10 || myDeltaY > 10 || myDeltaY < -10) {
+				if (abstandX > 10 || abstandX < -10 || abstandY > 10 || abstandY < -10) {
 					imKlickRange = false;
 				}
 				
@@ -145,28 +141,28 @@ namespace RemoteControl_Client
 				} else {
 					// Inverted so that dragging down sends negative values. For example, dy 5 with
 					// sensitivity 2 sends MAUS/WHEEL/-10.
-					float tempY = differenzY * -1;
-					tempY *=  FormMain.einstellungen.empfindlichkeitScroll;
-					string wheelSendeString = "MAUS/WHEEL/" + System.Convert.ToInt32(tempY);
+					float wheelY = differenzY * -1;
+					wheelY *=  FormMain.einstellungen.empfindlichkeitScroll;
+					string wheelSendeString = "MAUS/WHEEL/" + System.Convert.ToInt32(wheelY);
 					ClassVerbinden.sendenOhneAntwortAsynchron(wheelSendeString);
 					return;
 				}
 			}
 			
 			
-			// Die Multiplikatoren
-			float myMultiplikatorX = differenzX;
-			float myMultiplikatorY = differenzY;
+			// Die Bewegung, mit der Empfindlichkeit multipliziert
+			float bewegungX = differenzX;
+			float bewegungY = differenzY;
 			
 			// Leicht empfindlich: Server wird genug mit rechnen beschäftigt sein.
-			myMultiplikatorX *=  FormMain.einstellungen.empfindlichkeitMaus;
+			bewegungX *=  FormMain.einstellungen.empfindlichkeitMaus;
 			// Convert.ToInt32 rounds half to even. For example, dx 3 with sensitivity 1.5 gives
 			// 4.5 and sends 4, so small moves can round to 0.
-			myMultiplikatorY *=  FormMain.einstellungen.empfindlichkeitMaus;
+			bewegungY *=  FormMain.einstellungen.empfindlichkeitMaus;
 			
 			// Send String
-			string sendeString = "MAUS/MOVE/" + System.Convert.ToInt32(myMultiplikatorX)
-				+ "/" + System.Convert.ToInt32(myMultiplikatorY);
+			string sendeString = "MAUS/MOVE/" + System.Convert.ToInt32(bewegungX)
+				+ "/" + System.Convert.ToInt32(bewegungY);
 
 			ClassVerbinden.sendenOhneAntwortAsynchron(sendeString);
 		}
@@ -187,22 +183,18 @@ namespace RemoteControl_Client
 				
 			}
 			
-			string sendeString = "MAUS/LINKS";
-
-			ClassVerbinden.sendenOhneAntwortAsynchron(sendeString);
+			ClassVerbinden.sendenOhneAntwortAsynchron("MAUS/LINKS");
 		}
 
 		/// <summary>
 		/// Wired to both Click and DoubleClick, so every tap toggles. untenL is the only record of
 		/// whether the last command sent was START or STOP.
 		/// </summary>
-		private void textLabelLHalten_Click(object sender, EventArgs e)
+		private void talneriaButtonLHalten_Click(object sender, EventArgs e)
 		{
 			if (!untenL)
 			{
-				string sendeString = "MAUS/HALTL_START";
-				
-				ClassVerbinden.sendenOhneAntwortAsynchron(sendeString);
+				ClassVerbinden.sendenOhneAntwortAsynchron("MAUS/HALTL_START");
 
 				untenL = true;
 				
@@ -210,9 +202,7 @@ namespace RemoteControl_Client
 				
 			} else {
 				
-				string sendeString = "MAUS/HALTL_STOP";
-				
-				ClassVerbinden.sendenOhneAntwortAsynchron(sendeString);
+				ClassVerbinden.sendenOhneAntwortAsynchron("MAUS/HALTL_STOP");
 				
 				untenL = false;
 				
@@ -220,13 +210,11 @@ namespace RemoteControl_Client
 			}
 		}
 
-		private void textLabelRHalten_Click(object sender, EventArgs e)
+		private void talneriaButtonRHalten_Click(object sender, EventArgs e)
 		{
 			if (!untenR)
 			{
-				string sendeString = "MAUS/HALTR_START";
-				
-				ClassVerbinden.sendenOhneAntwortAsynchron(sendeString);
+				ClassVerbinden.sendenOhneAntwortAsynchron("MAUS/HALTR_START");
 				
 				untenR = true;
 				
@@ -234,9 +222,7 @@ namespace RemoteControl_Client
 				
 			} else {
 				
-				string sendeString = "MAUS/HALTR_STOP";
-				
-				ClassVerbinden.sendenOhneAntwortAsynchron(sendeString);
+				ClassVerbinden.sendenOhneAntwortAsynchron("MAUS/HALTR_STOP");
 				
 				untenR = false;
 				
@@ -245,14 +231,14 @@ namespace RemoteControl_Client
 		}
 		#endregion
 
-		void TalneriaButtonTastatur_Click(object sender, System.EventArgs e)
+		void talneriaButtonTastatur_Click(object sender, System.EventArgs e)
 		{
 			// Tells the caller to open the keyboard after this form closes. The main menu button
 			// closes the form with this left empty.
 			öffnenBefehl = "Tastatur";
 			this.Close();
 		}
-		void PanelMaus_Paint(object sender, System.Windows.Forms.PaintEventArgs e)
+		void panelMaus_Paint(object sender, System.Windows.Forms.PaintEventArgs e)
 		{
 			Graphics g = e.Graphics;
 
@@ -305,7 +291,7 @@ namespace RemoteControl_Client
 			this.panelMaus.Location = new System.Drawing.Point(0, 0);
 			this.panelMaus.Name = "panelMaus";
 			this.panelMaus.Size = new System.Drawing.Size(480, 598);
-			this.panelMaus.Paint += new System.Windows.Forms.PaintEventHandler(this.PanelMaus_Paint);
+			this.panelMaus.Paint += new System.Windows.Forms.PaintEventHandler(this.panelMaus_Paint);
 			this.panelMaus.MouseMove += new System.Windows.Forms.MouseEventHandler(this.panelMaus_MouseMove);
 			this.panelMaus.MouseDown += new System.Windows.Forms.MouseEventHandler(this.panelMaus_MouseDown);
 			this.panelMaus.MouseUp += new System.Windows.Forms.MouseEventHandler(this.panelMaus_MouseUp);
@@ -346,8 +332,8 @@ namespace RemoteControl_Client
 			this.talneriaButtonLHalten.TabIndex = 0;
 			this.talneriaButtonLHalten.TransparenzNormal = false;
 			this.talneriaButtonLHalten.TransparenzPressed = false;
-			this.talneriaButtonLHalten.DoubleClick += new System.EventHandler(this.textLabelLHalten_Click);
-			this.talneriaButtonLHalten.Click += new System.EventHandler(this.textLabelLHalten_Click);
+			this.talneriaButtonLHalten.DoubleClick += new System.EventHandler(this.talneriaButtonLHalten_Click);
+			this.talneriaButtonLHalten.Click += new System.EventHandler(this.talneriaButtonLHalten_Click);
 			// 
 			// talneriaButtonRHalten
 			// 
@@ -367,8 +353,8 @@ namespace RemoteControl_Client
 			this.talneriaButtonRHalten.TabIndex = 0;
 			this.talneriaButtonRHalten.TransparenzNormal = false;
 			this.talneriaButtonRHalten.TransparenzPressed = false;
-			this.talneriaButtonRHalten.DoubleClick += new System.EventHandler(this.textLabelRHalten_Click);
-			this.talneriaButtonRHalten.Click += new System.EventHandler(this.textLabelRHalten_Click);
+			this.talneriaButtonRHalten.DoubleClick += new System.EventHandler(this.talneriaButtonRHalten_Click);
+			this.talneriaButtonRHalten.Click += new System.EventHandler(this.talneriaButtonRHalten_Click);
 			// 
 			// talneriaButtonLinks
 			// 
@@ -388,8 +374,8 @@ namespace RemoteControl_Client
 			this.talneriaButtonLinks.TabIndex = 0;
 			this.talneriaButtonLinks.TransparenzNormal = false;
 			this.talneriaButtonLinks.TransparenzPressed = false;
-			this.talneriaButtonLinks.DoubleClick += new System.EventHandler(this.textLabelLinks_Click);
-			this.talneriaButtonLinks.Click += new System.EventHandler(this.textLabelLinks_Click);
+			this.talneriaButtonLinks.DoubleClick += new System.EventHandler(this.talneriaButtonLinks_Click);
+			this.talneriaButtonLinks.Click += new System.EventHandler(this.talneriaButtonLinks_Click);
 			// 
 			// talneriaButtonRechts
 			// 
@@ -409,8 +395,8 @@ namespace RemoteControl_Client
 			this.talneriaButtonRechts.TabIndex = 0;
 			this.talneriaButtonRechts.TransparenzNormal = false;
 			this.talneriaButtonRechts.TransparenzPressed = false;
-			this.talneriaButtonRechts.DoubleClick += new System.EventHandler(this.textLabelRechts_Click);
-			this.talneriaButtonRechts.Click += new System.EventHandler(this.textLabelRechts_Click);
+			this.talneriaButtonRechts.DoubleClick += new System.EventHandler(this.talneriaButtonRechts_Click);
+			this.talneriaButtonRechts.Click += new System.EventHandler(this.talneriaButtonRechts_Click);
 			// 
 			// talneriaButtonTastatur
 			// 
@@ -428,7 +414,7 @@ namespace RemoteControl_Client
 			this.talneriaButtonTastatur.TabIndex = 11;
 			this.talneriaButtonTastatur.TransparenzNormal = false;
 			this.talneriaButtonTastatur.TransparenzPressed = false;
-			this.talneriaButtonTastatur.Click += new System.EventHandler(this.TalneriaButtonTastatur_Click);
+			this.talneriaButtonTastatur.Click += new System.EventHandler(this.talneriaButtonTastatur_Click);
 			// 
 			// panelTasten
 			// 
