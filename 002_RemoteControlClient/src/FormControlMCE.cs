@@ -29,32 +29,32 @@ namespace RemoteControl_Client
             // With AutoScroll on, a vertical scrollbar makes Width larger than ClientSize.Width.
             if (this.Width != this.ClientSize.Width) // Nachdem der alte Wert um DPI veraendert wurde muss Anzahl Pixel Scrollbalken abgezogen werden
             {
-                int dpi;
+                int differenz;
 
                 foreach (Control control in this.Controls)
                 {
                     if (control.GetType() == typeof(NorreTec.TalneriaButton))
                     {
                         NorreTec.TalneriaButton button = (NorreTec.TalneriaButton)control;
-                        dpi = FormMain.berechneDPI(10);
-                        button.Width = button.Width - dpi;
+                        differenz = FormMain.berechneDPI(10);
+                        button.Width = button.Width - differenz;
 
                         // TabIndex marks the column: below 10 is the first, 10-19 the second,
                         // 20-29 the third, 30 and up the fourth. Each button moves left once for
                         // every narrowed column before it, so TabIndex 21 shifts by two strips.
                         if (button.TabIndex >= 10)
                         {
-                            button.Left = button.Left - dpi;
+                            button.Left = button.Left - differenz;
                         }
 
                         if (button.TabIndex >= 20)
                         {
-                            button.Left = button.Left - dpi;
+                            button.Left = button.Left - differenz;
                         }
 
                         if (button.TabIndex >= 30)
                         {
-                            button.Left = button.Left - dpi;
+                            button.Left = button.Left - differenz;
                         }
                     }
                 }
@@ -65,22 +65,20 @@ namespace RemoteControl_Client
         {
             NorreTec.TalneriaButton btn = (NorreTec.TalneriaButton)sender;
             // The Tag is the command name, e.g. "MCE/VOLUP".
-            string sender2 = "MCE/" + btn.Tag;
-
-            ClassVerbinden.sendenOhneAntwortAsynchron(sender2);
+            ClassVerbinden.sendenOhneAntwortAsynchron("MCE/" + btn.Tag);
         }
 
 
         private void talneriaButton_MouseHoldDown(object sender, EventArgs e)
         {
             NorreTec.TalneriaButton btn = (NorreTec.TalneriaButton)sender;
-            string sender2 = "MCE/" + btn.Tag;
+            string befehl = "MCE/" + btn.Tag;
 
             // This handler does not return while the button stays down. It sends one command per
             // pass with a 50 ms pause.
             while (btn.getButtonState() == NorreTec.TalneriaButton.ButtonState.Pressed)
             {
-                ClassVerbinden.sendenOhneAntwortSynchron(sender2);
+                ClassVerbinden.sendenOhneAntwortSynchron(befehl);
                 System.Threading.Thread.Sleep(50);
             
             }
