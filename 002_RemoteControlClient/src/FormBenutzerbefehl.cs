@@ -88,29 +88,29 @@ namespace RemoteControl_Client
 
 			string[] liste = ladeBenutzerbefehle();
 
-			TalneriaPanel sp1 = new TalneriaPanel();
-			sp1.Left = 0;
-			sp1.Top = 0;
+			TalneriaPanel talneriaPanel = new TalneriaPanel();
+			talneriaPanel.Left = 0;
+			talneriaPanel.Top = 0;
 			Bitmap exitBitmapN = Resources.exit_64_N;
 			Bitmap exitBitmapP = Resources.exit_64_P;
 
-			sp1.SP_SeiteNeu(new TalneriaPanel.MenüItemEventHandler(talneriaPanel_MenüItemSelected_Aktion));
-			sp1.SP_DefaultLayout_Header.SP_MenüItemHöhe = 50;
-			sp1.SP_DefaultLayout_Header.SP_Schrift = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Bold);
-			sp1.SP_AddMenüItemHeader(1, Txt.S(140, "Benutzerbefehle"));				// Titel
+			talneriaPanel.SP_SeiteNeu(new TalneriaPanel.MenüItemEventHandler(talneriaPanel_MenüItemSelected_Aktion));
+			talneriaPanel.SP_DefaultLayout_Header.SP_MenüItemHöhe = 50;
+			talneriaPanel.SP_DefaultLayout_Header.SP_Schrift = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Bold);
+			talneriaPanel.SP_AddMenüItemHeader(1, Txt.S(140, "Benutzerbefehle"));				// Titel
 			// The command at array index i gets menu position i + 11, past the title at 1 and the
 			// back entries at 9 and 10, so any number of commands stays apart from them.
 			int pos = 11;
 			foreach (string s in liste)
 			{
-				sp1.SP_AddMenüItemLabel(pos, s);			// Benutzerbefehl -> wird dynamisch vom PC geladen
+				talneriaPanel.SP_AddMenüItemLabel(pos, s);			// Benutzerbefehl -> wird dynamisch vom PC geladen
 				++pos;
 			}
-			sp1.SP_AddMenüItemHeader(9, Txt.S(141, "Zurück"));
-			sp1.SP_AddMenüItemIconLabel(10, exitBitmapN, exitBitmapP, Txt.S(141, "Zurück"));		// "Zurück"
+			talneriaPanel.SP_AddMenüItemHeader(9, Txt.S(141, "Zurück"));
+			talneriaPanel.SP_AddMenüItemIconLabel(10, exitBitmapN, exitBitmapP, Txt.S(141, "Zurück"));		// "Zurück"
 
-			sp1.SP_SeiteZeige();		// Seite neu im Form aufbauen
-			this.Controls.Add(sp1);
+			talneriaPanel.SP_SeiteZeige();		// Seite neu im Form aufbauen
+			this.Controls.Add(talneriaPanel);
 			labelWarten.Visible = false;
 		}
 
