@@ -179,9 +179,9 @@ namespace RemoteControl_Client
 				// Powerpoint
 				if (itemPosition == 5)
 				{
-					FormControlPräsentation formControlPandW = new FormControlPräsentation();
-					formControlPandW.ShowDialog();
-					formControlPandW.Dispose();
+					FormControlPräsentation formControlPräsentation = new FormControlPräsentation();
+					formControlPräsentation.ShowDialog();
+					formControlPräsentation.Dispose();
 				}
 
 				// MCE
