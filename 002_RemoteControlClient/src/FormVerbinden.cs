@@ -140,8 +140,7 @@ namespace RemoteControl_Client
 			talneriaButtonAbbrechen.Label = Txt.S(136, "Abbrechen");
 			talneriaButtonAbbrechen.ApplyDpi(FormMain.getDPI());
 
-			System.Threading.ThreadStart verbindenMethode = new System.Threading.ThreadStart(verbinden);
-			verbindenThread = new System.Threading.Thread(verbindenMethode);
+			verbindenThread = new System.Threading.Thread(new System.Threading.ThreadStart(verbinden));
 			verbindenThread.Start();
 		}
 		
@@ -170,17 +169,17 @@ namespace RemoteControl_Client
 			// password.
 			do {
 				
-				string sinn = ClassVerbinden.verbinden(FormMain.profil.ipAdresse, FormMain.profil.port, passwort);
+				string antwort = ClassVerbinden.verbinden(FormMain.profil.ipAdresse, FormMain.profil.port, passwort);
 				
-				if (sinn == "OK!") {
+				if (antwort == "OK!") {
 					// Read by the caller after the form closes. It stays false on every other
 					// outcome.
 					verbindenOk = true;
 					return;
-				} else if (sinn == "NOK!") {
+				} else if (antwort == "NOK!") {
 					MessageBox.Show(Txt.S(37, "Das angegebene Passwort ist falsch!"), Txt.S(38, "Passwort"), MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1);
 					return;
-				} else if (sinn == "PASS!") {
+				} else if (antwort == "PASS!") {
 					FormPasswort form = new FormPasswort();
 					DialogResult result = form.ShowDialog();
 					string eingabe = form.getPasswortEingabe();
@@ -190,10 +189,10 @@ namespace RemoteControl_Client
 					} else {
 						return;
 					}
-				} else if (sinn == "VERSION!") {
+				} else if (antwort == "VERSION!") {
 					MessageBox.Show(Txt.S(133, "Die Version vom Client und Server stimmt nicht überein."), Txt.S(130, "Verbindung"), MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
 					return;
-				} else if (sinn == "ERROR!") {
+				} else if (antwort == "ERROR!") {
 					fertig = true;
 				}
 				
