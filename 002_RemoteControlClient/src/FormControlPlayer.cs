@@ -623,9 +623,9 @@ namespace RemoteControl_Client
         // Only an exact split into two parts is used. "Artist - Song.mp3" gives "Artist\nSong",
         // while "A - B - C" or a name without " - " is returned unchanged. Only a lowercase ".mp3"
         // suffix is removed.
-        string[] stringarr = Regex.Split(text, " - ");
-        if (stringarr.Length == 2) { 
-            return stringarr[0] + "\n" + stringarr[1]; //interpret \n titel
+        string[] teile = Regex.Split(text, " - ");
+        if (teile.Length == 2) { 
+            return teile[0] + "\n" + teile[1]; //interpret \n titel
         }
         else
             return text;
@@ -658,9 +658,7 @@ namespace RemoteControl_Client
 
     private AnzeigeInfos refreshAnzeige_allinfos(string player)
     {
-      string daten = player + "/ALLINFOS";
-
-      string wert = ClassVerbinden.sendenMitAntwort(daten);
+      string wert = ClassVerbinden.sendenMitAntwort(player + "/ALLINFOS");
 
       // The reply is newline-separated: artist, title, position, length, playlist position, then
       // five playlist lines. At least five fields are read, and ten when a playlist position is
@@ -697,9 +695,7 @@ namespace RemoteControl_Client
     // Player smplayer
     private AnzeigeInfos refreshAnzeige_smplayer()
     {
-      string daten = "SMPLAYER/TRACKNAME";
-
-      string wert = ClassVerbinden.sendenMitAntwort(daten);
+      string wert = ClassVerbinden.sendenMitAntwort("SMPLAYER/TRACKNAME");
 
       if (wert == "") wert = Txt.S(109, "Anzeigen des aktuellen Liedes nicht möglich für den SMPlayer.");
 
@@ -709,8 +705,6 @@ namespace RemoteControl_Client
       // refreshAnzeige splits it through sucheInterpretTitel.
       info.interpret = wert;
       info.titel = "";
-      info.position = "";
-      info.länge = "";
       info.position = "";
       info.länge = "";
       // -1 makes refreshAnzeige show the "playlist not possible" message in the first line and
