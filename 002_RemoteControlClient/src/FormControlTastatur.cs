@@ -124,47 +124,47 @@ namespace RemoteControl_Client
             // Linien im tabellenpanel ermitteln (Width/Height)
             int currentX = 0;
             int currentY = 0;
-            // The layout is designed for 192 DPI (the form's AutoScaleDimensions), so xy scales
-            // every designer size. At 192 DPI xy is 1 and a key is 96×72; at 96 DPI xy is 0.5 and
-            // a key is 48×36.
-            float xy = FormMain.getDPI() / 192f;
+            // The layout is designed for 192 DPI (the form's AutoScaleDimensions), so skalierung
+            // scales every designer size. At 192 DPI skalierung is 1 and a key is 96×72; at 96 DPI
+            // skalierung is 0.5 and a key is 48×36.
+            float skalierung = FormMain.getDPI() / 192f;
 
             // F1 bis F12-TalneriaButton erstellen
             for (int i = 1; i <= 12; i++)
             {
-                TalneriaButton F1 = new TalneriaButton();
-                F1.Left = currentX;
-                F1.Top = currentY;
-                F1.Width = (int)(96d * xy);
-                F1.Height = (int)(72d * xy);
-                F1.BackColor = Color.White;
-                F1.PressedColor = Color.LightGray;
-                F1.BorderColor = Color.Black;
-                F1.ForeColor = Color.Black;
-                F1.Label = "F" + i;
-                F1.Tag = "F" + i;
-                F1.Click += new EventHandler(talneriaFButton_Click);
-                panelF1.Controls.Add(F1);
+                TalneriaButton fTaste = new TalneriaButton();
+                fTaste.Left = currentX;
+                fTaste.Top = currentY;
+                fTaste.Width = (int)(96d * skalierung);
+                fTaste.Height = (int)(72d * skalierung);
+                fTaste.BackColor = Color.White;
+                fTaste.PressedColor = Color.LightGray;
+                fTaste.BorderColor = Color.Black;
+                fTaste.ForeColor = Color.Black;
+                fTaste.Label = "F" + i;
+                fTaste.Tag = "F" + i;
+                fTaste.Click += new EventHandler(talneriaFButton_Click);
+                panelF1.Controls.Add(fTaste);
 
                 // sobald die linke Seite rechst angekommen ist, eine Zeile nach unten springen
-                currentX += (int)(96d * xy);
+                currentX += (int)(96d * skalierung);
                 // Wrap to a new row once the next key's left edge would reach the form's client width.
-                // With a width of 480 and xy = 1 this gives five keys per row: F1–F5, F6–F10, then
-                // F11 and F12 on the third row. That leaves the fifth slot of the third row, (384,
-                // 144), free for the back button.
+                // With a width of 480 and skalierung = 1 this gives five keys per row: F1–F5,
+                // F6–F10, then F11 and F12 on the third row. That leaves the fifth slot of the third
+                // row, (384, 144), free for the back button.
                 if (currentX >= this.ClientSize.Width)
                 {
                     currentX = 0;
-                    currentY += (int)(72d * xy);
+                    currentY += (int)(72d * skalierung);
                 }
             }
 
             // Zurück-Knopf
             TalneriaButton buttonZurück = new TalneriaButton();
-            buttonZurück.Left = (int)(384d * xy);
-            buttonZurück.Top = (int)(144d * xy);
-            buttonZurück.Width = (int)(96d * xy);
-            buttonZurück.Height = (int)(72d * xy);
+            buttonZurück.Left = (int)(384d * skalierung);
+            buttonZurück.Top = (int)(144d * skalierung);
+            buttonZurück.Width = (int)(96d * skalierung);
+            buttonZurück.Height = (int)(72d * skalierung);
             buttonZurück.BackColor = Color.White;
             buttonZurück.PressedColor = Color.LightGray;
             buttonZurück.BorderColor = Color.Black;
