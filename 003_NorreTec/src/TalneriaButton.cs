@@ -43,7 +43,7 @@ namespace NorreTec
 		private bool transparenzNormal        = false;
 		private bool transparenzPressed       = false;
 		private string label                  = "";
-		private MouseHoldDownEvent myMouseHoldDownEvent;
+		private MouseHoldDownEvent mouseHoldDownHandler;
 		private Timer mouseHoldDownTimer = new Timer();
 
 		private void InitializeComponent()
@@ -228,8 +228,8 @@ namespace NorreTec
 
 		public event MouseHoldDownEvent MouseHoldDown
 		{
-			add   { myMouseHoldDownEvent += value; }
-			remove{ myMouseHoldDownEvent -= value; }
+			add   { mouseHoldDownHandler += value; }
+			remove{ mouseHoldDownHandler -= value; }
 		}
 
 		#region Konstruktor
@@ -379,7 +379,7 @@ namespace NorreTec
 
 			// The timer runs only when a handler is subscribed. A delay of 0 or less keeps the
 			// previous interval.
-			if (myMouseHoldDownEvent != null)
+			if (mouseHoldDownHandler != null)
 			{
 				if (HoldDownDelay > 0)
 					mouseHoldDownTimer.Interval = HoldDownDelay;
@@ -443,7 +443,7 @@ namespace NorreTec
 			// at most once per press.
 			mouseHoldDownAusgelöst=true;
 			mouseHoldDownTimer.Enabled = false;
-			myMouseHoldDownEvent(this, null);
+			mouseHoldDownHandler(this, null);
 		}
 		#endregion
 		
